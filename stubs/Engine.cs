@@ -246,9 +246,10 @@ namespace UnityEngine
             }
             // triggers that begin to overlap another collider
             var now = new HashSet<(Collider, Collider)>();
-            foreach (var a in Colliders())
+            var colliders = Colliders().ToList();
+            foreach (var a in colliders)
             {
-                foreach (var b in Colliders())
+                foreach (var b in colliders)
                 {
                     if (a != b && (a.isTrigger || b.isTrigger) && Overlap(a.bounds, b.bounds) && now.Add((a, b)) && !touching.Contains((a, b)))
                     {
