@@ -69,4 +69,15 @@ public class JobTests
     {
         Assert.Equal(2, Run("", 15).Split("Topile temasa geçti").Length);
     }
+
+    // The editor attaches a script only when its class is named as its file.
+    [Fact]
+    public void EachScriptIsNamedAsItsFile()
+    {
+        var assets = Path.Combine(AppContext.BaseDirectory, "../../../../src/Assets");
+        foreach (var file in Directory.GetFiles(assets, "*.cs", SearchOption.AllDirectories))
+        {
+            Assert.Contains($"class {Path.GetFileNameWithoutExtension(file)} ", File.ReadAllText(file));
+        }
+    }
 }
