@@ -13,7 +13,7 @@ public class PartsCodeType : MonoBehaviour
     void Start()
     {
         // for determine Objects 
-        vellenor(5, 100);
+        bolunenleriBul(5, 100);
     }
 
     void Update()
@@ -21,7 +21,7 @@ public class PartsCodeType : MonoBehaviour
 
     }
         // for finding, dividing, and add into list object between 5 and 100
-        void vellenor(int a, int b)
+        void bolunenleriBul(int a, int b)
         {
             for (int i = a; i <= b; i++)
             {
